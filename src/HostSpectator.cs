@@ -32,7 +32,7 @@ namespace HostSpectator
 
             // Registration with the mod menu is optional and is skipped when that plugin is
             // absent.
-            if (Chainloader.PluginInfos.ContainsKey("org.bepinex.plugins.llb.modmenuex"))
+            if (Chainloader.PluginInfos.ContainsKey("no.quanofen.plugins.llb.modmenuex"))
             {
                 Logger.LogInfo("Registering to ModMenuEx");
 
