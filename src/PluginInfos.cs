@@ -1,5 +1,3 @@
-using LLBML;
-
 namespace HostSpectator
 {
     /// <summary>
